@@ -5,6 +5,8 @@ using RENBERIO.B2Next.Client.Connectors.Common;
 
 namespace RENBERIO.B2Next.Client.Connecors.ImportFromPreviouslyExportedExcelFile
 {
+    using Core = RENBERIO.B2Next.Client.Connectors.Common.Core;
+
     public sealed class containerINN : Core
     {
         static containerINN()
