@@ -96,5 +96,10 @@ namespace RENBERIO.B2Next.Client.Connecors.ImportFromPreviouslyExportedExcelFile
         {
             return Core.containsINN(inn, lastDate, checkYearOnly);
         }
+
+        public static bool containsINNKPP(string inn, string kpp)
+        {
+            return Core.containsINNKPP(inn, kpp);
+        }
     }
 }
