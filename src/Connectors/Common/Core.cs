@@ -42,8 +42,7 @@ namespace RENBERIO.B2Next.Client.Connectors.Common
         public static DateTime? strParceDate(string strDate)
         {
             // Throws FormatException unless the text is exactly dd.MM.yyyy.
-            DateTime? dt = DateTime.ParseExact(strDate,"dd.MM.yyyy", B2Culture.ClientCulture);
-            return dt;
+            return DateTime.ParseExact(strDate,"dd.MM.yyyy", B2Culture.ClientCulture);
         }
     }
 }
